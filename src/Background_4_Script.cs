@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public class Background_4_Script : MonoBehaviour
+{
+
+	public GameObject bg4Part2Moving;
+	public GameObject bg4Part3Moving;
+	public GameObject bg4Part4Moving;
+
+	void OnEnable()
+    {
+        Background_4();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+    /// <summary>
+    /// Each loop snaps back to its starting x; part 3 repeats every 20 s, the others every 100 to
+    /// 105 s.
+    /// </summary>
+    public void Background_4()
+    {
+		//Part 2
+		LeanTween.moveLocalX(bg4Part2Moving,-16.268f,105f).setLoopClamp();
+        //Part 3
+		LeanTween.moveLocalX(bg4Part3Moving,-27.30f,20f).setLoopClamp();
+			//Part 4
+		LeanTween.moveLocalX(bg4Part4Moving,-20.36f,100f).setLoopClamp();
+
+    }
+}
