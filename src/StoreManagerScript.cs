@@ -100,6 +100,7 @@ public class StoreManagerScript : MonoBehaviour {
         GoogleIAB.init(key);
 
 		StartCoroutine ("WaitForInit");
+		StartCoroutine ("WaitForLogin");
 	}
 
 	IEnumerator WaitForInit()
@@ -631,7 +632,7 @@ public class StoreManagerScript : MonoBehaviour {
 			}
 		}
 
-		GooglePrice = PriceIndex;
+		GooglePrice = (string[])PriceIndex.Clone();
 	}
 
 	void GetPurchasedProductIDPurchasedState()
