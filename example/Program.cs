@@ -65,11 +65,11 @@ public static class Program
 		obj.SetActive (true);
 	}
 
-	/// <summary>Each empty GameObject field gets an object and each AudioClip field a blank clip, named after the field.</summary>
+	/// <summary>Each GameObject field gets an object and each AudioClip field a blank clip, named after the field.</summary>
 	static void Inspector (MonoBehaviour script)
 	{
 		foreach (FieldInfo f in script.GetType ().GetFields ())
-			if (f.GetValue (script) == null && f.FieldType == typeof (GameObject))
+			if (f.FieldType == typeof (GameObject))
 				f.SetValue (script, new GameObject (f.Name));
 			else if (f.FieldType == typeof (AudioClip))
 				f.SetValue (script, new AudioClip (f.Name));
