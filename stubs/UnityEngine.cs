@@ -141,18 +141,16 @@ namespace UnityEngine
 		}
 
 		/// <summary>Runs a life-cycle method of this script, found by name, private ones too.</summary>
-		internal void Call (string method)
+		internal object Call (string method)
 		{
 			MethodInfo m = GetType ().GetMethod (method, AnyInstance, null, Type.EmptyTypes, null);
-			if (m != null)
-				m.Invoke (this, BindingFlags.DoNotWrapExceptions, null, null, null);
+			return m != null ? m.Invoke (this, BindingFlags.DoNotWrapExceptions, null, null, null) : null;
 		}
 
 		/// <summary>Runs the named IEnumerator method at once up to its first yield.</summary>
 		public void StartCoroutine (string methodName)
 		{
-			MethodInfo m = GetType ().GetMethod (methodName, AnyInstance, null, Type.EmptyTypes, null);
-			PlayerLoop.Step (new PlayerLoop.Routine { owner = this, body = (IEnumerator)m.Invoke (this, BindingFlags.DoNotWrapExceptions, null, null, null) });
+			PlayerLoop.Step (new PlayerLoop.Routine { owner = this, body = (IEnumerator)Call (methodName) });
 		}
 	}
 
