@@ -10,10 +10,30 @@ public class Background_1_Script : MonoBehaviour
 	public GameObject bg1Part7Moving;
 	public GameObject bg1Part8Moving;
 
+	GameObject[] parts;
+	Vector3[] startPositions;
+
+	// Each part's slide starts where the part stands when the script wakes.
+	void Awake()
+	{
+		parts = new GameObject[] {bg1Part2Moving, bg1Part3Moving, bg1Part4Moving, bg1Part5Moving, bg1Part6Moving, bg1Part7Moving, bg1Part8Moving};
+		startPositions = System.Array.ConvertAll (parts, part => part.transform.localPosition);
+	}
+
 	void OnEnable()
     {
 		Background_1 ();
     }
+
+	// The loops stop and each part goes back to its start, so the next OnEnable runs one set of
+	// full slides instead of stacking more loops from mid-slide.
+	void OnDisable()
+	{
+		for (int i = 0; i < parts.Length; i++) {
+			LeanTween.cancel (parts [i]);
+			parts [i].transform.localPosition = startPositions [i];
+		}
+	}
 
     // Update is called once per frame
     void Update()

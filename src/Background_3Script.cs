@@ -7,10 +7,30 @@ public class Background_3Script : MonoBehaviour
 	public GameObject bg3Part4Moving;
 	public GameObject bg3Part5Moving;
 
+	GameObject[] parts;
+	Vector3[] startPositions;
+
+	// Each part's slide starts where the part stands when the script wakes.
+	void Awake()
+	{
+		parts = new GameObject[] {bg3Part2Moving, bg3Part4Moving, bg3Part5Moving};
+		startPositions = System.Array.ConvertAll (parts, part => part.transform.localPosition);
+	}
+
 	void OnEnable()
     {
         Background_3();
     }
+
+	// The loops stop and each part goes back to its start, so the next OnEnable runs one set of
+	// full slides instead of stacking more loops from mid-slide.
+	void OnDisable()
+	{
+		for (int i = 0; i < parts.Length; i++) {
+			LeanTween.cancel (parts [i]);
+			parts [i].transform.localPosition = startPositions [i];
+		}
+	}
 
     // Update is called once per frame
     void Update()

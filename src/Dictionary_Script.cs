@@ -108,7 +108,7 @@ public class Dictionary_Script : MonoBehaviour {
 		//french
 		degreeDictionary.Add("french",new string[]{"DÉFI DU MOT QUOTIDIEN",
 			"BUT",
-			" OUR DÉVERROUILLER LA NOUVELLE BALLE",
+			" POUR DÉVERROUILLER LA NOUVELLE BALLE",
 			"FRANÇAIS",
 			"AMÉLIORER",
 			"La vie de balle",
@@ -158,7 +158,7 @@ public class Dictionary_Script : MonoBehaviour {
 		//german
 		degreeDictionary.Add("german",new string[]{"TÄGLICHE WORT HERAUSFORDERUNG",
 			" ERGEBNIS",
-			" POUR DÉVERROUILLER LA NOUVELLE BALLE",
+			" UM DEN NEUEN BALL ZU ENTSPERREN",
 			"DEUTSCHE",
 			"AKTUALISIERUNG",
 			"Ballleben",

@@ -1,7 +1,8 @@
 // Small working replacement for LeanTween, the tweening library, which no registry serves: linear
 // tweens of an object's local x or of a RawImage's colour over game time, once, clamped (snap back
-// and run again) or ping-pong, for ever. They advance each frame by Time.deltaTime in the Update of a
-// hidden object ("~LeanTween") kept over level loads; a tween whose object was destroyed stops.
+// and run again) or ping-pong, for ever or until cancelled. They advance each frame by Time.deltaTime
+// in the Update of a hidden object ("~LeanTween") kept over level loads; a tween whose object was
+// destroyed stops.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -25,6 +26,12 @@ public class LeanTween : MonoBehaviour
 		Color from = image.color;
 		return Add (rectTransform.gameObject, time, r => image.color = new Color (
 			from.r + (to.r - from.r) * r, from.g + (to.g - from.g) * r, from.b + (to.b - from.b) * r, from.a + (to.a - from.a) * r));
+	}
+
+	/// <summary>Stops every tween of the object where it stands.</summary>
+	public static void cancel (GameObject gameObject)
+	{
+		tweens.RemoveAll (tween => tween.target == gameObject);
 	}
 
 	static LTDescr Add (GameObject target, float time, Action<float> apply)
@@ -51,7 +58,7 @@ public class LTDescr
 {
 	enum Loop { Once, Clamp, PingPong }
 
-	readonly GameObject target;
+	internal readonly GameObject target;
 	readonly float time;
 	readonly Action<float> apply;
 	Loop loop;

@@ -93,6 +93,9 @@ namespace UnityEngine
 				foreach (Component c in components.ToArray ())
 					if (!destroyed)
 						c.Enable ();
+			} else {
+				foreach (MonoBehaviour b in components.OfType<MonoBehaviour> ().ToArray ())
+					b.Call ("OnDisable");
 			}
 		}
 

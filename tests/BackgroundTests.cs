@@ -10,7 +10,7 @@ public class BackgroundTests : SceneTest
 	}
 
 	[Fact]
-	public void PartSlidesToItsXInItsTimeThenSnapsBack ()
+	public void PartSlidesToItsXInItsTimeThenSnapsBackAndRestartsWhenEnabledAgain ()
 	{
 		Start ();
 		PlayerLoop.Run (10f);
@@ -18,6 +18,13 @@ public class BackgroundTests : SceneTest
 		Assert.Equal (-25.44f * 10 / 150, X ("bg1Part2Moving"), 2);
 		PlayerLoop.Run (10.02f);
 		Assert.InRange (X ("bg1Part3Moving"), -0.1f, 0f);
+		// Disabled mid-slide and enabled again: one loop, over the full slide.
+		GameObject background = GameObject.Find ("Background_1");
+		PlayerLoop.Run (5f);
+		background.SetActive (false);
+		background.SetActive (true);
+		PlayerLoop.Run (10f);
+		Assert.Equal (-23.09f / 2, X ("bg1Part3Moving"), 2);
 	}
 
 	[Fact]
