@@ -588,11 +588,11 @@ public class StoreManagerScript : MonoBehaviour {
 		}
 	}
 
-	private int val_pc;
+	private int purchaseCount;
 
 	int PurchaseCount(int pc)
 	{
-		val_pc = pc;
+		purchaseCount = pc;
 
 		GettingPriceFromGooglePlay();
 
